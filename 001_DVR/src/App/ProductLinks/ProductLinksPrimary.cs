@@ -1,0 +1,36 @@
+using System.Media;
+using System.Windows.Forms;
+
+using HS.Gui;
+using HS.Gui.Controls;
+
+namespace App.ProductLinks
+{
+	public class ProductLinksPrimary : HS.Gui.Controls.LinksForProductElement
+	{
+		#region Constructor 
+		/// <summary>
+		/// The form argument is not used here; the base element always receives null.
+		/// </summary>
+		public ProductLinksPrimary(Form form) : base(null)
+		{
+		}
+		#endregion	
+
+		#region override ProductOverviewElement
+		/// <summary>
+		/// Linkfield 1
+		/// </summary>
+		public override void Link1(HS.Gui.Controls.ProductOverviewElement.States e)
+		{
+		}
+
+		/// <summary>
+		/// Linkfield  2
+		/// </summary>
+		public override void Link2(HS.Gui.Controls.ProductOverviewElement.States e)
+		{
+		}
+		#endregion
+	}
+}
