@@ -179,6 +179,7 @@ namespace Writer
                     Result = "DVD+R DL";
                     break;
                 case avMediaType.avMT_DVD_RDL_SR:
+                case avMediaType.avMT_DVD_RDL_JR:
                     Result = "DVD-R DL";
                     break;
                 case avMediaType.avMT_BD_ROM:
@@ -190,8 +191,7 @@ namespace Writer
                 case avMediaType.avMT_BD_RAM:
                     Result = "BD-RE";
                     break;
-                // DVD-R DL jump recording, HD DVD types and any value not listed here all report
-                // "Unknown".
+                // HD DVD types and any value not listed here report "Unknown".
                 default:
                     Result = "Unknown";
                     break;
@@ -211,10 +211,11 @@ namespace Writer
         {
             int Result = 1;
 
-            // Only DVD-family and BD-family values are rescaled; any other type, including CDs,
-            // always yields 1 whatever speed is passed in. The range tests rely on the numeric
-            // order of avMediaType values, so inserting or renumbering members can move a type
-            // into or out of a range.
+            // A CD's x value is the speed number itself; DVD-family and BD-family values are
+            // rescaled. The range tests rely on the numeric order of avMediaType values, so
+            // inserting or renumbering members can move a type into or out of a range.
+            if (MediaType >= avMediaType.avMT_CD_ROM && MediaType <= avMediaType.avMT_CD_RW)
+                Result = speed;
             if (MediaType >= avMediaType.avMT_DVD_ROM && MediaType <= avMediaType.avMT_DVD_RDL_JR)
                 Result = speed * 176 / 1385;
             if (MediaType >= avMediaType.avMT_BD_ROM && MediaType <= avMediaType.avMT_BD_RAM)
