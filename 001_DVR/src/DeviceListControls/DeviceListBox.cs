@@ -2,9 +2,8 @@
 
 using System.Runtime.CompilerServices;
 using DVR.Services;
-using HS.Gui;
+using OBTARIX.Gui;
 using System.Windows.Forms;
-using HS.Projects;
 
 #endregion
 

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using HS.Gui;
+using OBTARIX.Gui;
 using DVR.Services;
 
 namespace App.DeviceListControls

@@ -1,12 +1,12 @@
 using System.Media;
 using System.Windows.Forms;
 
-using HS.Gui;
-using HS.Gui.Controls;
+using OBTARIX.Gui;
+using OBTARIX.Gui.Controls;
 
 namespace App.ProductLinks
 {
-	public class ProductLinksSecondary : HS.Gui.Controls.LinksForProductElement
+	public class ProductLinksSecondary : OBTARIX.Gui.Controls.LinksForProductElement
 	{
 		#region Constructor 
 		/// <summary>
@@ -21,14 +21,14 @@ namespace App.ProductLinks
 		/// <summary>
 		/// Linkfield 1
 		/// </summary>
-		public override void Link1(HS.Gui.Controls.ProductOverviewElement.States e)
+		public override void Link1(OBTARIX.Gui.Controls.ProductOverviewElement.States e)
 		{
 		}
 
 		/// <summary>
 		/// Linkfield  2
 		/// </summary>
-		public override void Link2(HS.Gui.Controls.ProductOverviewElement.States e)
+		public override void Link2(OBTARIX.Gui.Controls.ProductOverviewElement.States e)
 		{
 		}
 		#endregion

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 
 using HSGui     = OBTARIX.Gui;
-using DVRTables = DVR.Tables;
 using DVRDocs   = DVR.Projects;
-using DVRLstB   = DVR.Tables.Controls;
 
 using DVRProjects = DVR.Projects;
 

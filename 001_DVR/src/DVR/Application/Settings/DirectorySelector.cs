@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 
-using HSTools  = OBTARIX.Tools;
 using HSGui    = OBTARIX.Gui;
-using HSGuiDlg = OBTARIX.Gui.Dialogs;
 
 namespace DVR.Application.Settings
 {

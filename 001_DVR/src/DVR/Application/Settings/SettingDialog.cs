@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using HSTools=OBTARIX.Tools;
-using WINAPI=OBTARIX.Tools.WinApi;
 using HSGui=OBTARIX.Gui;
-using HSGuiDlg=OBTARIX.Gui.Dialogs;
 
 using DVR.Application;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using HSGui = OBTARIX.Gui;
 
-using DVRTools = DVR.Tools;
 using DVRServices = DVR.Services;
 using DVRProjects = DVR.Projects;
 using DVRConversion = DVR.Conversion;
