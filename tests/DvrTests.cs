@@ -1,11 +1,14 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 using DVR.Application.Controls;
+using DVR.Application.Settings;
+using DVR.Conversion;
 using DVR.Projects;
 using DVR.Services;
 using OBTARIX.Gui.Controls;
@@ -112,16 +115,62 @@ namespace DVR.Tests
 				Assert.Equal("init active active ", first.Calls);
 				Assert.Equal("init active ", second.Calls);
 
-				Button[] buttons = dialog.Controls.OfType<Button>().ToArray();
-				buttons.Single(b => b.Text == "Apply").PerformClick();
-				buttons.Single(b => b.Text == "Cancel").PerformClick();
+				Find<Button>(dialog, b => b.Text == "Apply").PerformClick();
+				Find<Button>(dialog, b => b.Text == "Cancel").PerformClick();
 				Assert.Equal(DialogResult.Cancel, form.DialogResult);
 				Assert.Equal("init active active apply ", first.Calls);
-				buttons.Single(b => b.Text == "OK").PerformClick();
+				Find<Button>(dialog, b => b.Text == "OK").PerformClick();
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				Assert.Equal("init active apply apply ", second.Calls);
 				Assert.Equal("", unseen.Calls);
 			}
+		}
+
+		private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+		{
+			foreach (Control child in parent.Controls)
+			{
+				T found = child as T;
+				if (found == null || !match(found))
+					found = Find(child, match);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void SettingDialogLoadsOnItsStartPageShowingTheStoredFolder()
+		{
+			ConversionSettings.Folder = Path.GetTempPath();
+			using (SettingDialog dialog = new SettingDialog())
+			{
+				dialog.StartPageIndex = 0;
+				dialog.Show();
+				SettingsConversion page = Find<SettingsConversion>(dialog, p => p.Visible);
+				Assert.Equal(Path.GetTempPath(), Find<DirectorySelector>(page, d => true).Path);
+			}
+		}
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void OkStoresTheConversionFolderOnlyWhenItExists(bool exists)
+		{
+			string chosen = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			if (exists)
+				Directory.CreateDirectory(chosen);
+			ConversionSettings.Folder = Path.GetTempPath();
+			using (SettingDialog dialog = new SettingDialog())
+			{
+				dialog.Show();
+				Find<DirectorySelector>(dialog, d => true).Path = chosen;
+				Find<Button>(dialog, b => b.Text == "OK").PerformClick();
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				Assert.Equal(exists ? chosen : Path.GetTempPath(), ConversionSettings.Folder);
+			}
+			if (exists)
+				Directory.Delete(chosen);
 		}
 	}
 }

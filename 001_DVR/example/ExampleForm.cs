@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using DVR.Application.Controls;
+using DVR.Application.Settings;
 using DVR.Projects;
 using DVR.Services;
 
@@ -16,6 +17,7 @@ namespace DvrExample
 		private DvrCutListBox Cuts;
 		private DeviceControls.DeviceListBox Devices;
 		private ProductLinks.ProductLinksOne Product;
+		private Button SettingsButton;
 
 		public ExampleForm()
 		{
@@ -32,6 +34,7 @@ namespace DvrExample
 			this.Cuts = new DvrCutListBox();
 			this.Devices = new DeviceControls.DeviceListBox();
 			this.Product = new ProductLinks.ProductLinksOne(this);
+			this.SettingsButton = new Button();
 			this.SuspendLayout();
 			this.Tracks.Location = new System.Drawing.Point(8, 8);
 			this.Tracks.Size = new System.Drawing.Size(160, 120);
@@ -40,13 +43,24 @@ namespace DvrExample
 			this.Devices.Location = new System.Drawing.Point(344, 8);
 			this.Devices.Size = new System.Drawing.Size(160, 120);
 			this.Product.Location = new System.Drawing.Point(8, 136);
+			this.SettingsButton.Location = new System.Drawing.Point(424, 140);
+			this.SettingsButton.Size = new System.Drawing.Size(80, 23);
+			this.SettingsButton.Text = "Settings...";
+			this.SettingsButton.Click += new EventHandler(this.SettingsButton_Click);
 			this.ClientSize = new System.Drawing.Size(512, 176);
 			this.Controls.Add(this.Tracks);
 			this.Controls.Add(this.Cuts);
 			this.Controls.Add(this.Devices);
 			this.Controls.Add(this.Product);
+			this.Controls.Add(this.SettingsButton);
 			this.Text = "DVR example";
 			this.ResumeLayout(false);
+		}
+
+		private void SettingsButton_Click(object sender, EventArgs ev)
+		{
+			using (SettingDialog dialog = new SettingDialog())
+				dialog.ShowDialog(this);
 		}
 
 		[STAThread]

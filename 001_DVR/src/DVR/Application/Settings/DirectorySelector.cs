@@ -4,6 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Diagnostics;
 
 using HSGui    = OBTARIX.Gui;
 
@@ -36,25 +37,76 @@ namespace DVR.Application.Settings
 
 		protected override void Dispose( bool disposing )
 		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
-		{}
+		{
+			this.FolderLabel = new System.Windows.Forms.Label();
+			this.FolderPath = new System.Windows.Forms.Label();
+			this.BrowseButton = new System.Windows.Forms.Button();
+			this.ExploreButton = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// FolderLabel
+			// 
+			this.FolderLabel.Location = new System.Drawing.Point(0, 0);
+			this.FolderLabel.Name = "FolderLabel";
+			this.FolderLabel.Size = new System.Drawing.Size(320, 20);
+			// 
+			// FolderPath
+			// 
+			this.FolderPath.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.FolderPath.Location = new System.Drawing.Point(0, 22);
+			this.FolderPath.Name = "FolderPath";
+			this.FolderPath.Size = new System.Drawing.Size(160, 23);
+			this.FolderPath.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// BrowseButton
+			// 
+			this.BrowseButton.Location = new System.Drawing.Point(164, 22);
+			this.BrowseButton.Name = "BrowseButton";
+			this.BrowseButton.Size = new System.Drawing.Size(75, 23);
+			this.BrowseButton.Text = "Browse...";
+			this.BrowseButton.Click += new System.EventHandler(this.BrowseButton_Click);
+			// 
+			// ExploreButton
+			// 
+			this.ExploreButton.Location = new System.Drawing.Point(243, 22);
+			this.ExploreButton.Name = "ExploreButton";
+			this.ExploreButton.Size = new System.Drawing.Size(75, 23);
+			this.ExploreButton.Text = "Explore";
+			this.ExploreButton.Click += new System.EventHandler(this.ExploreButton_Click);
+			// 
+			// DirectorySelector
+			// 
+			this.Controls.Add(this.FolderLabel);
+			this.Controls.Add(this.FolderPath);
+			this.Controls.Add(this.BrowseButton);
+			this.Controls.Add(this.ExploreButton);
+			this.Name = "DirectorySelector";
+			this.Size = new System.Drawing.Size(320, 48);
+			this.ResumeLayout(false);
+		}
 		#endregion
 
 		#region Constructor.
 		public DirectorySelector ()
 		{
+			InitializeComponent();
 		}
 		#endregion
 
 		#region Some help functions.
 		public string Caption
 		{
-			// Always returns null, whatever was assigned.
-			get { return null; }
+			get { return _caption; }
 			set 
 			{ 
+				_caption = value;
+				FolderLabel.Text = value;
 			}
 		}
 		
@@ -67,30 +119,36 @@ namespace DVR.Application.Settings
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public string Path
 		{
-			// Always returns null; callers must handle a null path.
-			get { return null; }
+			get { return _path; }
 			set 
 			{
+				_path = value;
+				FolderPath.Text = value;
 			}
 		}
 	
 		public Color PathBackgroundColor 
 		{
-			// Always returns Color.Empty, so callers cannot rely on it for an actual background
-			// color.
-			get  {  return Color.Empty; }
-			set {  }
+			get  {  return FolderPath.BackColor; }
+			set {  FolderPath.BackColor = value; }
 		}
 		#endregion
 		
 		#region Requests
 		private void BrowseButton_Click(object sender, System.EventArgs ev)
 		{			
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+			{
+				dialog.SelectedPath = Path;
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+					Path = dialog.SelectedPath;
+			}
 		}
 		
 		#region Behandlung der Events.
 		private void ExploreButton_Click(object sender, System.EventArgs ev)
 		{			
+			Process.Start("explorer.exe", Path);
 		}
 
 		#endregion

@@ -21,12 +21,15 @@ namespace DVR.Application.Settings
 	public class SettingsConversion :PropertyPage
 	{
 		private System.ComponentModel.IContainer components;
+		private DirectorySelector ConversionFolder;
 		public SettingsConversion()
 		{
+			InitializeComponent();
 		}
 		#region Initial
 		public override void OnInit()
 		{
+			ConversionFolder.Path = DVRConversion.ConversionSettings.Folder;
 		}
 				
 		public override void OnSetActive()
@@ -40,14 +43,20 @@ namespace DVR.Application.Settings
 		/// Aufgerufen, um die Änderungen übernehmen zu können.
 		/// </summary>
 		public override void OnApply ()
-		{}
+		{
+			if (Directory.Exists(ConversionFolder.Path))
+				DVRConversion.ConversionSettings.Folder = ConversionFolder.Path;
+		}
 		#endregion
 
 		/// <summary>
-		/// Does not call base.Dispose, so the components container is not released here.
+		/// Releases the components container and the base.
 		/// </summary>
 		protected override void Dispose ( bool disposing )
 		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
 		}
 
 		#region Windows Form Designer generated code
@@ -57,6 +66,21 @@ namespace DVR.Application.Settings
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.ConversionFolder = new DirectorySelector();
+			this.SuspendLayout();
+			// 
+			// ConversionFolder
+			// 
+			this.ConversionFolder.Caption = "Folder for converted videos:";
+			this.ConversionFolder.Location = new System.Drawing.Point(8, 8);
+			this.ConversionFolder.Name = "ConversionFolder";
+			// 
+			// SettingsConversion
+			// 
+			this.Controls.Add(this.ConversionFolder);
+			this.Name = "SettingsConversion";
+			this.Text = "Conversion";
+			this.ResumeLayout(false);
 		}
 		#endregion
 	}
