@@ -27,7 +27,7 @@ namespace OBTARIX.Gui
 		protected void DrawItemStandard(object sender, DrawItemEventArgs e)
 		{
 			e.DrawBackground();
-			if (e.Index >= 0 && e.Index < Items.Count)
+			if (e.Index >= 0)
 				TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
 					TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
 			e.DrawFocusRectangle();
