@@ -1,11 +1,6 @@
-#region
-
-using System.Runtime.CompilerServices;
 using DVR.Services;
 using OBTARIX.Gui;
 using System.Windows.Forms;
-
-#endregion
 
 namespace DeviceListControls
 {
@@ -14,7 +9,6 @@ namespace DeviceListControls
     /// </summary>
     public class DeviceListBox : DvrListBoxBase<DeviceInfoService.Device>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DeviceListBox()
         {
         }
@@ -24,8 +18,7 @@ namespace DeviceListControls
         /// <summary>
         /// This override paints nothing for any item.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void OnDrawItem(object @as, DrawItemEventArgs by)
+        public override void OnDrawItem(object sender, DrawItemEventArgs e)
         {
         }
 
@@ -37,9 +30,7 @@ namespace DeviceListControls
         /// </summary>
         public override int ItemHeight
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return 0;}
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
     }
