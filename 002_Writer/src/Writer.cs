@@ -38,15 +38,15 @@ namespace Writer
 
     //enums defined in C++
     //enums are "unmanaged" so they must be implemented here too
+    /// <summary>
+    /// Values must match the engine's native numbering and are sparse, so casting between this
+    /// and the native enum relies on each number, not on declaration order.
+    /// </summary>
     public enum avMediaTypeM
     {
-       /// <summary>
-       /// Values must match the engine's native numbering and are sparse, so casting between this
-       /// and the native enum relies on each number, not on declaration order.
-       /// </summary>
-       Unknown = 0, CdRom = 1, CdR = 2, CdRW = 3, DvdRom = 4, DvdR = 5, DvdRW = 6, DvdRDLSR = 20, DvdRDLJR = 21, DvdRam =
-      7, DvdROW = 13, DvdPlusRW = 12, DvdPlusR = 11, DvdPlusRDL = 18, BdRom = 30, BdRSR = 31, BdRam = 33, HdDvdRom = 40, HdDvdR
-        = 41, HdDvdRam = 44
+        Unknown = 0, CdRom = 1, CdR = 2, CdRW = 3, DvdRom = 4, DvdR = 5, DvdRW = 6, DvdRDLSR = 20, DvdRDLJR = 21,
+        DvdRam = 7, DvdROW = 13, DvdPlusRW = 12, DvdPlusR = 11, DvdPlusRDL = 18, BdRom = 30, BdRSR = 31, BdRam = 33,
+        HdDvdRom = 40, HdDvdR = 41, HdDvdRam = 44
     }
 
     /// <summary>
@@ -232,7 +232,7 @@ namespace Writer
             avProgress P = new avProgress();
 
             // Expected to lie between 0 and 1; the value is passed through with no clamping.
-            P.Progress = (double)avWriter.GetCurrentOutputProgress();
+            P.Progress = avWriter.GetCurrentOutputProgress();
             // A native state with no matching member still casts and becomes an unnamed
             // avProgressState value rather than throwing.
             P.State = (avProgressState)avWriter.GetCurrentOutputState();
@@ -264,4 +264,4 @@ namespace Writer
         }
     }
 
-    }
+}
