@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using HSGui     = OBTARIX.Gui;
-using DVRDocs   = DVR.Projects;
 
 using DVRProjects = DVR.Projects;
 
